@@ -41,10 +41,9 @@ public class ColorCorrectionBroforce : MonoBehaviour
 
 	private void OnRenderImage (RenderTexture source, RenderTexture destination)
 	{
-		RenderTexture renderTexture = destination;
 		// The frame goes through a temporary texture, which both branches release, so any new
 		// return path must release it too.
-		renderTexture = RenderTexture.GetTemporary (source.width, source.height);
+		RenderTexture renderTexture = RenderTexture.GetTemporary (source.width, source.height);
 		Graphics.Blit (source, renderTexture);
 		if (this.selectiveCcMaterial != null) {
 			// Parameters are set every frame, so inspector edits show on the next rendered frame.
